@@ -2,6 +2,7 @@ using Resto.Front.Api;
 using Serilog.Core;
 using Serilog.Events;
 using System;
+using System.Globalization;
 
 namespace Plugin.Extension.LogEventSinks
 {
@@ -20,7 +21,7 @@ namespace Plugin.Extension.LogEventSinks
         /// </summary>
         public void Emit(LogEvent logEvent)
         {
-            var message = logEvent.RenderMessage(_formatProvider);
+            var message = logEvent.RenderMessage(_formatProvider ?? CultureInfo.CurrentCulture);
 
             // Checked before the plain error case so the exception object is passed along instead
             // of being dropped.
