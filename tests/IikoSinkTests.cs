@@ -1,4 +1,3 @@
-using Plugin.Extension;
 using Serilog;
 using System;
 using System.Globalization;
